@@ -1,0 +1,106 @@
+using System;
+using System.Data;
+using System.Web;
+
+
+using CALBEREL.GUI.Framework;
+using CALBEREL.GUI.Framework.Web;
+using CALBEREL.GUI.Web.ConfigurationBase;
+using CALBEREL.Atlas.Common;
+using CALBEREL.Atlas.Visualization;
+using CALBEREL.Atlas.Visualization.Config.License;
+
+namespace CALBEREL.GUI.Web.ConfigurationLicense
+{
+    /// <summary>
+    /// Visitor to collect the information of the license packages for the detail list view.
+    /// </summary>
+    public class ListCollectorLicensePackage : FRWListViewVisitor
+    {
+        # region Member variables
+
+        /// <summary>
+        /// Set by the constructor or by SetListView; Visit assumes it is set and that its first
+        /// table already has the expected columns.
+        /// </summary>
+        private DataSet dataSet;
+
+        #endregion
+
+
+        #region Constructors
+
+        /// <summary>
+        /// Constructor: creates a visitor for the licenses containers in the navigation tree.
+        /// <param name="dataSet">dataset for the information the visitor collects</param>
+        /// </summary>
+        public ListCollectorLicensePackage(DataSet dataSet)
+            : base()
+        {
+            this.dataSet = dataSet;
+        }
+
+        /// <summary>
+        /// Constructor: creates a visitor without dataset.
+        /// </summary>
+        public ListCollectorLicensePackage()
+            : base()
+        {
+        }
+
+        #endregion
+
+
+        /// <summary>
+        /// Sets the dataset of the corresponding FRWListView object before visiting.
+        /// </summary>
+        public override void SetListView(FRWListView listView)
+        {
+            this.dataSet = listView.DataSet;
+        }
+
+
+        /// <summary>
+        /// This method is called by a visual object when this visitor is visiting it.
+        /// The method sets the found information about the licenses of a license container in the dataset.
+        /// </summary>
+        /// <param name="node">object which was visited by the this visitor</param>
+        /// <param name="param">additional parameters for the objects</param>
+        /// <returns>-</returns>
+        public override object Visit(IATVisualObject node, Object param)
+        {
+            // Containers add no row of their own; only the leaves below them become list rows, at
+            // any depth.
+            if (node.IsContainer())
+            {
+                // node has child accept visitor for every item
+                IATVisualResourceCollection children = ((IATVisualResourceContainer)node).GetResources();
+                // An empty container adds nothing, so the list can stay empty.
+                if (children.Count > 0)
+                {
+                    foreach (IATVisualObject child in children)
+                    {
+                        child.Visit(this, param);
+                    }
+                }
+            }
+            else
+            {
+                // node has no children.. insert into ListViewCollection
+                DataRow row = dataSet.Tables[0].NewRow();
+                row["ObjectID"] = node.ID;
+                row["ParentID"] = node.ParentID;
+                row["ObjectType"] = node.ObjectType;
+                // Columns 6 and 7 are reached by position, so the table layout must keep the name
+                // and data columns at those indexes.
+                row[6] = node.Name;
+
+                // The raw object data is stored as is; the list view has to know how to show it.
+                row[7] = node.ObjectData;
+
+                dataSet.Tables[0].Rows.Add(row);
+            }
+            return null;
+        }
+    }
+}
