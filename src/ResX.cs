@@ -7,7 +7,7 @@ namespace CALBEREL.GUI.Web.ConfigurationLicense
 	/// <summary>
 	/// Properties for accessing resources by ID
 	/// </summary>
-	internal sealed class ResX
+	public sealed class ResX
 	{
 		/// <summary>
 		/// ID: 'ids_CtrlLicenseAddPackage_CtrlDetailHeader_Title'            <br />
@@ -1317,6 +1317,74 @@ namespace CALBEREL.GUI.Web.ConfigurationLicense
 		public static ATResourceString Ids_CtrlLicensesValidInformation_LiteralConfigGroupsWithLicenseErrors_TextObj
 		{
 			get { return new ATResourceString("WebConfigurationLicense", "ids_CtrlLicensesValidInformation_LiteralConfigGroupsWithLicenseErrors_Text"); }
+		}
+		
+		/// <summary>
+		/// ID: 'ids_CtrlBranchLicenseContingents_HtmlContent_Title'            <br />
+		/// Value: 'License contingents of the branch'.
+		/// </summary>
+		public static String Ids_CtrlBranchLicenseContingents_HtmlContent_Title
+		{
+			get { return ATResourceServices.GetString("WebConfigurationLicense", "ids_CtrlBranchLicenseContingents_HtmlContent_Title"); }
+		}
+		
+		/// <summary>
+		/// ID: 'ids_CtrlBranchLicenseContingents_HtmlContent_Title', value: 'License contingents of the branch'
+		/// </summary>
+		public static ATResourceString Ids_CtrlBranchLicenseContingents_HtmlContent_TitleObj
+		{
+			get { return new ATResourceString("WebConfigurationLicense", "ids_CtrlBranchLicenseContingents_HtmlContent_Title"); }
+		}
+		
+		/// <summary>
+		/// ID: 'ids_CtrlBranchLicenseContingents_HtmlContent_Produktbezeichnung'            <br />
+		/// Value: 'Product name'.
+		/// </summary>
+		public static String Ids_CtrlBranchLicenseContingents_HtmlContent_Produktbezeichnung
+		{
+			get { return ATResourceServices.GetString("WebConfigurationLicense", "ids_CtrlBranchLicenseContingents_HtmlContent_Produktbezeichnung"); }
+		}
+		
+		/// <summary>
+		/// ID: 'ids_CtrlBranchLicenseContingents_HtmlContent_Produktbezeichnung', value: 'Product name'
+		/// </summary>
+		public static ATResourceString Ids_CtrlBranchLicenseContingents_HtmlContent_ProduktbezeichnungObj
+		{
+			get { return new ATResourceString("WebConfigurationLicense", "ids_CtrlBranchLicenseContingents_HtmlContent_Produktbezeichnung"); }
+		}
+		
+		/// <summary>
+		/// ID: 'ids_CtrlBranchLicenseContingents_HtmlContent_VerfügbarKonfiguriert'            <br />
+		/// Value: 'Available / configured'.
+		/// </summary>
+		public static String Ids_CtrlBranchLicenseContingents_HtmlContent_VerfügbarKonfiguriert
+		{
+			get { return ATResourceServices.GetString("WebConfigurationLicense", "ids_CtrlBranchLicenseContingents_HtmlContent_VerfügbarKonfiguriert"); }
+		}
+		
+		/// <summary>
+		/// ID: 'ids_CtrlBranchLicenseContingents_HtmlContent_VerfügbarKonfiguriert', value: 'Available / configured'
+		/// </summary>
+		public static ATResourceString Ids_CtrlBranchLicenseContingents_HtmlContent_VerfügbarKonfiguriertObj
+		{
+			get { return new ATResourceString("WebConfigurationLicense", "ids_CtrlBranchLicenseContingents_HtmlContent_VerfügbarKonfiguriert"); }
+		}
+		
+		/// <summary>
+		/// ID: 'ids_CtrlBranchLicenseContingents_HtmlContent_Description'            <br />
+		/// Value: 'The list shows for each product how many licenses are available and how many are configured for this branch.'.
+		/// </summary>
+		public static String Ids_CtrlBranchLicenseContingents_HtmlContent_Description
+		{
+			get { return ATResourceServices.GetString("WebConfigurationLicense", "ids_CtrlBranchLicenseContingents_HtmlContent_Description"); }
+		}
+		
+		/// <summary>
+		/// ID: 'ids_CtrlBranchLicenseContingents_HtmlContent_Description', value: 'The list shows for each product how many licenses are available and how many are configured for this branch.'
+		/// </summary>
+		public static ATResourceString Ids_CtrlBranchLicenseContingents_HtmlContent_DescriptionObj
+		{
+			get { return new ATResourceString("WebConfigurationLicense", "ids_CtrlBranchLicenseContingents_HtmlContent_Description"); }
 		}
 	}
 }
