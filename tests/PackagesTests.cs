@@ -23,13 +23,13 @@ namespace WebConfigurationLicense.Tests
         {
             var browser = OpenPackages();
             Assert.Contains("<h2 class=\"title\">License #100234</h2>", browser.Html);
-            foreach (var package in new[] { "Main license", "Extension", "Trial" })
+            foreach (var package in new[] { "100234", "100871", "100990" })
                 Assert.Contains("<span class=\"\">" + package + "</span>", browser.Html);
             Assert.Equal(3, Regex.Matches(browser.Html, "Number of license\\(s\\) in use").Count);
             Assert.Equal(("", "Workflow Server Server Valid unlimited 1 1"), ProductRows(browser)[0]);
             Assert.DoesNotContain("Information for ungrouped product(s)", browser.Text);
 
-            browser.Click("Extension", "DetailViewMain");
+            browser.Click("100871", "DetailViewMain");
             Assert.Contains("<h2 class=\"title\">License #100871</h2>", browser.Html);
         }
 

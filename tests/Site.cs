@@ -94,7 +94,7 @@ namespace WebConfigurationLicense.Tests
         public string Text => Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(Html, "<script.*?</script>", " ", RegexOptions.Singleline), "<[^>]+>", " ")), @"\s+", " ");
 
         /// <summary>Clicks the postback link whose text contains the given text, in the element with the given id.</summary>
-        public Browser Click(string a_text, string a_within = null)
+        public Browser Click(string a_text, string a_within = null, string a_fileField = null, byte[] a_file = null)
         {
             string html = a_within == null ? Html : Html.Substring(Html.IndexOf("id=\"" + a_within + "\"", StringComparison.Ordinal));
             foreach (Match m in Regex.Matches(html, "<a[^>]*href=\"javascript:__doPostBack\\(([^)]*)\\)\"[^>]*>(.*?)</a>", RegexOptions.Singleline))
@@ -102,7 +102,7 @@ namespace WebConfigurationLicense.Tests
                 if (WebUtility.HtmlDecode(Regex.Replace(m.Groups[2].Value, "<[^>]+>", "")).Contains(a_text))
                 {
                     var args = Regex.Match(WebUtility.HtmlDecode(m.Groups[1].Value), "'(.*?)','(.*?)'");
-                    return PostBack(args.Groups[1].Value, args.Groups[2].Value);
+                    return PostBack(args.Groups[1].Value, args.Groups[2].Value, null, a_fileField, "license.xml", a_file);
                 }
             }
             throw new InvalidOperationException("No link " + a_text);

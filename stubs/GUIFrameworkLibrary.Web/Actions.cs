@@ -3,6 +3,7 @@
 // parameter that the configuration server gives, and the mappings between parameter and controls.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -200,12 +201,23 @@ namespace CALBEREL.GUI.Framework.Web
                 yield return selected;
         }
 
+        /// <summary>
+        /// The objects as the page showed them, so that a click acts on what the user saw.
+        /// </summary>
+        private string[][] Shown
+        {
+            get { return (string[][])ViewState["Shown"] ?? new string[0][]; }
+            set { ViewState["Shown"] = value; }
+        }
+
         public void RaisePostBackEvent(string a_eventArgument)
         {
             string[] parts = a_eventArgument.Split('|');
-            IATVisualObject target = FRWClientConnector.Instance.ActionManager.GetObject(parts[0]);
-            if (target == null)
+            string[] shown = Array.Find(Shown, o => o[1] == parts[0]);
+            if (shown == null)
                 return;
+            VisualObject target = new VisualObject(shown[0], shown[1], shown[2], shown[3], false) { Description = shown[4] };
+            target.ObjectData = FRWClientConnector.Instance.ActionManager.GetObject(target.ID)?.ObjectData;
             foreach (FRWActionExecutionHandlerWeb handler in handlers)
                 if (handler.ObjectType == target.ObjectType && handler.ExecuteAction(target, parts[1]))
                     return;
@@ -214,12 +226,18 @@ namespace CALBEREL.GUI.Framework.Web
                     DetailView.ShowSubDialog(action.Dialog, action.ID, new ATVisualObjectInfo(target.ParentID, target.ID, target.ObjectType));
         }
 
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            Shown = Objects().Select(o => new[] { o.ParentID, o.ID, o.ObjectType, o.Name, o.Description }).ToArray();
+        }
+
         protected override void RenderContents(HtmlTextWriter writer)
         {
             writer.Write("<ul class=\"actionpad\">");
-            foreach (IATVisualObject target in Objects())
-                foreach (ServerAction action in FRWClientConnector.Instance.ActionManager.GetActions(target.ObjectType))
-                    writer.Write("<li><a href=\"javascript:" + HttpUtility.HtmlAttributeEncode(Page.ClientScript.GetPostBackEventReference(this, target.ID + "|" + action.ID)) + "\">" + HttpUtility.HtmlEncode(action.Text) + "</a></li>");
+            foreach (string[] target in Shown)
+                foreach (ServerAction action in FRWClientConnector.Instance.ActionManager.GetActions(target[2]))
+                    writer.Write("<li><a href=\"javascript:" + HttpUtility.HtmlAttributeEncode(Page.ClientScript.GetPostBackEventReference(this, target[1] + "|" + action.ID)) + "\">" + HttpUtility.HtmlEncode(action.Text) + "</a></li>");
             writer.Write("</ul>");
         }
     }
