@@ -149,6 +149,8 @@ namespace WebConfigurationLicense.Tests
             foreach (Match m in Regex.Matches(Html, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
             {
                 var selected = Regex.Match(m.Groups[2].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
+                if (!selected.Success)
+                    selected = Regex.Match(m.Groups[2].Value, "<option value=\"([^\"]*)\"");
                 if (selected.Success)
                     fields[WebUtility.HtmlDecode(m.Groups[1].Value)] = WebUtility.HtmlDecode(selected.Groups[1].Value);
             }

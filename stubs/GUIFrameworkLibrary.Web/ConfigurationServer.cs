@@ -334,6 +334,18 @@ namespace CALBEREL.GUI.Framework
             {
                 switch (a_actionId)
                 {
+                    case "Action.License.ProductList":
+                        // the products of the named container's licences, and the row that stands for all
+                        DataTable products = new DataTable("ProductList");
+                        products.Columns.Add("Name", typeof(string));
+                        products.Columns.Add("Guid", typeof(string));
+                        products.Rows.Add("(All products)", ATGuid.EmptyGuid().ToString());
+                        string section = ((ATVisualParamString)a_param).Value == "Licenses.Container.LicenseInfoUser" ? "Users" : "Lines";
+                        foreach (string guid in Section(section).Select(u => (string)u.Attribute("Product")).Distinct())
+                            products.Rows.Add(ProductName(guid), guid);
+                        DataSet productList = new DataSet();
+                        productList.Tables.Add(products);
+                        return new ActionResult(new CFGLicenseProductListParam { ProductList = productList }, null);
                     case "Action.License.AddPackage":
                         // a licence check: the stand-in never accepts a package
                         return new ActionResult(a_param, "The license package was refused: it is not valid for this server.");

@@ -92,6 +92,8 @@ namespace CALBEREL.GUI.Framework.Web
 
         private readonly PlaceHolder list = new PlaceHolder { ID = "List" };
         private readonly PlaceHolder dialog = new PlaceHolder { ID = "Dialog" };
+        // controls replaced during a request stay here, unseen, so that their late handlers still run
+        private readonly PlaceHolder retired = new PlaceHolder { ID = "Retired", Visible = false, EnableViewState = false };
         private FRWDetailDisplayInformation info;
         private Control filterControl;
         private GridView grid;
@@ -183,6 +185,7 @@ namespace CALBEREL.GUI.Framework.Web
             base.OnInit(e);
             Controls.Add(list);
             Controls.Add(dialog);
+            Controls.Add(retired);
             Page.LoadComplete += Page_LoadComplete;
         }
 
@@ -216,7 +219,8 @@ namespace CALBEREL.GUI.Framework.Web
         private void BuildList(bool a_fresh)
         {
             Generation = Generation + (a_fresh ? 1 : 0);
-            list.Controls.Clear();
+            while (list.Controls.Count > 0)
+                retired.Controls.Add(list.Controls[0]);
             filterControl = null;
             grid = null;
             info = Form.DisplayInfoService.GetDetailDisplayInformation(ResourceObjectInfo.ObjectType);
@@ -268,7 +272,7 @@ namespace CALBEREL.GUI.Framework.Web
         }
 
         /// <summary>
-        /// Runs the visitor over the node's resources, filtered and sorted by the server, and binds the grid.
+        /// Runs the visitor over the node's resources, filtered and sorted by the server, for the grid.
         /// </summary>
         private void LoadResources()
         {
@@ -282,10 +286,17 @@ namespace CALBEREL.GUI.Framework.Web
             foreach (DataRow row in listView.DataSet.Tables[0].Rows)
                 Resources.Add(row["ObjectID"], row);
             if (grid != null)
-            {
                 grid.DataSource = listView.DataSet.Tables[0];
+        }
+
+        /// <summary>
+        /// The grid is bound once, to the resources as the request leaves them.
+        /// </summary>
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            if (grid != null)
                 grid.DataBind();
-            }
         }
 
         private void Page_LoadComplete(object sender, EventArgs e)
@@ -317,11 +328,12 @@ namespace CALBEREL.GUI.Framework.Web
         }
 
         /// <summary>
-        /// Takes the filter control's filter and lists what meets it.
+        /// Takes the filter control's filter and lists what meets it; a replaced control's filter is passed over.
         /// </summary>
         internal void ApplyFilter(ATVisualFilter a_filter)
         {
-            Filter = a_filter;
+            if (a_filter != Filter)
+                return;
             if (grid != null)
                 grid.PageIndex = 0;
             if (info != null)
