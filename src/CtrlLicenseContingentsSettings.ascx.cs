@@ -478,7 +478,7 @@ namespace CALBEREL.GUI.Web.ConfigurationLicense
             IApplicationMainFormConfiguration view;
 
             if ((view = HttpContext.Current.CurrentHandler as IApplicationMainFormConfiguration) != null)
-                view.DetailView.ShowSubDialog("~/WebConfigurationUserGroups/CtrlBranchLicenseContingents.ascx", "Branch.ActionLicenseContingents", new ATVisualObjectInfo("00000000-0000-0000-0000-000000000201", ((LinkButton)sender).CommandArgument, "Branch.ObjectType"));
+                view.DetailView.ShowSubDialog("~/WebConfigurationLicense/CtrlBranchLicenseContingents.ascx", "Branch.ActionLicenseContingents", new ATVisualObjectInfo("00000000-0000-0000-0000-000000000201", ((LinkButton)sender).CommandArgument, "Branch.ObjectType"));
         }
 
         private void linkButton_DataBinding(object sender, System.EventArgs e)

@@ -96,7 +96,7 @@ namespace WebConfigurationLicense.Tests
         /// <summary>Clicks the postback link whose text contains the given text, in the element with the given id.</summary>
         public Browser Click(string a_text, string a_within = null, string a_fileField = null, byte[] a_file = null)
         {
-            string html = a_within == null ? Html : Html.Substring(Html.IndexOf("id=\"" + a_within + "\"", StringComparison.Ordinal));
+            string html = a_within == null ? Html : Html.Substring(Html.IndexOf("id=\"" + a_within, StringComparison.Ordinal));
             foreach (Match m in Regex.Matches(html, "<a[^>]*href=\"javascript:__doPostBack\\(([^)]*)\\)\"[^>]*>(.*?)</a>", RegexOptions.Singleline))
             {
                 if (WebUtility.HtmlDecode(Regex.Replace(m.Groups[2].Value, "<[^>]+>", "")).Contains(a_text))

@@ -14,6 +14,12 @@ namespace WebConfigurationLicense.Tests
     /// <summary>The example's data, for tests that change it.</summary>
     public class ChangingSite : Site { }
 
+    /// <summary>The example's data, for the contingents tests that save.</summary>
+    public class ContingentsSite : Site { }
+
+    [CollectionDefinition("contingents")]
+    public class ContingentsCollection : ICollectionFixture<ContingentsSite> { }
+
     [CollectionDefinition("default")]
     public class DefaultCollection : ICollectionFixture<DefaultSite> { }
 

@@ -62,12 +62,13 @@ namespace CALBEREL.Atlas.Resource
                     string[] forms = m.Groups[3].Value.Split('|');
                     return one || forms.Length < 2 ? forms[0] : forms[1];
                 }
-                // PLURAL: "=1# text | # text", '#' standing for the argument
+                // PLURAL: choices "=1# text | # text | text"; a choice without a selector is for any other number
                 foreach (string choice in m.Groups[3].Value.Split('|'))
                 {
-                    string c = choice.Trim();
-                    if (c.StartsWith("=1#") ? one : c.StartsWith("#") && !one)
-                        return c.Substring(c.IndexOf('#') + 1).Trim().Replace("#", Convert.ToString(arg, CultureInfo.CurrentCulture));
+                    int mark = choice.IndexOf('#');
+                    string selector = mark < 0 ? string.Empty : choice.Substring(0, mark).Trim();
+                    if (selector == "=1" ? one : selector.Length == 0 && !one)
+                        return choice.Substring(mark + 1).Trim();
                 }
                 return string.Empty;
             });

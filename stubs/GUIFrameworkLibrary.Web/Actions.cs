@@ -257,6 +257,14 @@ namespace CALBEREL.GUI.Framework.Web
         protected ActionAdapter ActionAdapter { get; private set; }
 
         /// <summary>
+        /// The object the dialog was opened for.
+        /// </summary>
+        protected ATVisualObjectInfo ObjectInfo
+        {
+            get { return Dialog.ObjectInfo; }
+        }
+
+        /// <summary>
         /// The action whose parameter the dialog edits; by default the one it was opened with.
         /// </summary>
         protected virtual string GetActionID()

@@ -291,6 +291,9 @@ namespace CALBEREL.GUI.Framework
                         return new CFGLicenseOlive { HardwareId = (string)data.Attribute("HardwareId") };
                     case "Action.License.GetLicensesValidInformation":
                         return GetLicensesValidInformation();
+                    case "Action.LicenseContingents.Settings":
+                    case "Branch.ActionLicenseContingents":
+                        return GetLicenseContingents();
                     case "Stats.License.ActionIdCheck":
                         string file = (string)data.Attribute("StatsLicenseFile");
                         return new ATVisualParamString(file == null || File.Exists(file) ? string.Empty : "The statistics license file '" + file + "' could not be read.");
@@ -328,6 +331,91 @@ namespace CALBEREL.GUI.Framework
             };
         }
 
+        /// <summary>
+        /// The contingents: a row with each product's valid licence count, a row with the sum over
+        /// the branches, then a row per branch; a product's state is NotEnoughLicenses where its
+        /// count exceeds the valid count.
+        /// </summary>
+        private CFGLicenseContingentsParam GetLicenseContingents()
+        {
+            XElement[] products = Section("Products").ToArray();
+            XElement[] branches = Section("Branches").ToArray();
+            int[] valid = products.Select(p => Section("Packages").SelectMany(PackageProducts).Where(lp => lp.ProductName == (string)p.Attribute("Name") && (lp.ValidUntil == null || lp.Expiration >= 0)).Sum(lp => lp.TotalCount)).ToArray();
+            Func<XElement, int, string, int> count = (b, i, a) => b.Elements("Contingent").Where(c => (string)c.Attribute("Product") == (string)products[i].Attribute("Guid")).Select(c => (int?)c.Attribute(a) ?? 0).FirstOrDefault();
+
+            DataTable table = new DataTable("ContingentConfiguration");
+            table.Columns.Add("BranchGuid", typeof(string));
+            table.Columns.Add("BranchName", typeof(string));
+            table.Columns.Add("BranchProductState", typeof(ATLicenseContingentInfoProductState));
+            for (int i = 0; i < products.Length; i++)
+            {
+                table.Columns.Add("ProductCode_" + i, typeof(int));
+                table.Columns.Add("ProductState_" + i, typeof(ATLicenseContingentInfoProductState));
+                table.Columns.Add("ConfiguredLicenseCount_" + i, typeof(int));
+                table.Columns.Add("UserWaitingForLicenseCount_" + i, typeof(int));
+            }
+            table.Columns.Add("Sort", typeof(int));
+            table.PrimaryKey = new[] { table.Columns["BranchGuid"] };
+
+            Action<string, string, int[], int[], int> addRow = (guid, name, counts, waiting, sort) =>
+            {
+                DataRow row = table.NewRow();
+                row["BranchGuid"] = guid;
+                row["BranchName"] = name;
+                row["BranchProductState"] = ATLicenseContingentInfoProductState.OK;
+                for (int i = 0; i < products.Length; i++)
+                {
+                    ATLicenseContingentInfoProductState state = guid != ValidCountRowID && counts[i] > valid[i] ? ATLicenseContingentInfoProductState.NotEnoughLicenses : ATLicenseContingentInfoProductState.OK;
+                    row["ProductCode_" + i] = (int)products[i].Attribute("Code");
+                    row["ProductState_" + i] = state;
+                    row["ConfiguredLicenseCount_" + i] = counts[i];
+                    row["UserWaitingForLicenseCount_" + i] = waiting[i];
+                    if (state != ATLicenseContingentInfoProductState.OK)
+                        row["BranchProductState"] = state;
+                }
+                row["Sort"] = sort;
+                table.Rows.Add(row);
+            };
+            int[] none = new int[products.Length];
+            addRow(ValidCountRowID, string.Empty, valid, none, 0);
+            addRow(SumRowID, string.Empty, Enumerable.Range(0, products.Length).Select(i => branches.Sum(b => count(b, i, "Count"))).ToArray(), none, 1);
+            for (int b = 0; b < branches.Length; b++)
+                addRow((string)branches[b].Attribute("Guid"), (string)branches[b].Attribute("Name"), Enumerable.Range(0, products.Length).Select(i => count(branches[b], i, "Count")).ToArray(), Enumerable.Range(0, products.Length).Select(i => count(branches[b], i, "Waiting")).ToArray(), 2 + b);
+
+            DataSet set = new DataSet();
+            set.Tables.Add(table);
+            return new CFGLicenseContingentsParam
+            {
+                IsEnabled = (bool?)data.Element("Branches")?.Attribute("ContingentsEnabled") ?? false,
+                ContingentConfiguration = set,
+                Products = products.ToDictionary(p => (int)p.Attribute("Code"), p => (string)p.Attribute("Name")),
+            };
+        }
+
+        /// <summary>
+        /// Stores the enabled flag and each branch's configured counts.
+        /// </summary>
+        private void SaveLicenseContingents(CFGLicenseContingentsParam a_param)
+        {
+            XElement branches = data.Element("Branches");
+            if (branches == null)
+                data.Add(branches = new XElement("Branches"));
+            branches.SetAttributeValue("ContingentsEnabled", a_param.IsEnabled);
+            DataTable table = a_param.ContingentConfiguration.Tables[0];
+            foreach (XElement branch in branches.Elements("Branch"))
+            {
+                DataRow row = table.Rows.Find((string)branch.Attribute("Guid"));
+                for (int i = 0; row != null && table.Columns.Contains("ProductCode_" + i); i++)
+                {
+                    string guid = Section("Products").Where(p => (int)p.Attribute("Code") == (int)row["ProductCode_" + i]).Select(p => (string)p.Attribute("Guid")).First();
+                    XElement contingent = branch.Elements("Contingent").FirstOrDefault(c => (string)c.Attribute("Product") == guid);
+                    if (contingent == null)
+                        branch.Add(contingent = new XElement("Contingent", new XAttribute("Product", guid)));
+                    contingent.SetAttributeValue("Count", row["ConfiguredLicenseCount_" + i]);
+                }
+            }
+        }
+
         public IATVisualActionResult ExecuteAction(string a_module, string a_manager, string a_parentId, string a_id, string a_objectType, string a_actionId, object a_param)
         {
             lock (sync)
@@ -349,6 +437,10 @@ namespace CALBEREL.GUI.Framework
                     case "Action.License.AddPackage":
                         // a licence check: the stand-in never accepts a package
                         return new ActionResult(a_param, "The license package was refused: it is not valid for this server.");
+                    case "Action.LicenseContingents.Settings":
+                    case "Branch.ActionLicenseContingents":
+                        SaveLicenseContingents((CFGLicenseContingentsParam)a_param);
+                        return new ActionResult(a_param, null);
                     case "Action.License.RemovePackage":
                         XElement package = Section("Packages").FirstOrDefault(p => (string)p.Attribute("Number") == ((CFGLicensePackageParm)a_param).LicenseNumber);
                         if (package == null)

@@ -184,6 +184,7 @@ namespace CALBEREL.GUI.Framework.Web
         protected override void Render(HtmlTextWriter writer)
         {
             saveButton.Visible = SaveDialog != null;
+            closeButton.Visible = CloseDialog != null;
             writer.Write("<div class=\"detailheader dialogheader\" id=\"" + ClientID + "\">");
             if (!string.IsNullOrEmpty(ImageName))
                 writer.Write("<img alt=\"\" src=\"" + HttpUtility.HtmlAttributeEncode(ResolveClientUrl("~/graphics/" + ImageName + ".png")) + "\" />");

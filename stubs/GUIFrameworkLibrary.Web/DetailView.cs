@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
+using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -99,6 +100,7 @@ namespace CALBEREL.GUI.Framework.Web
         private GridView grid;
         private VisualObject container;
         private bool initFilterData;
+        private readonly List<Control> replaced = new List<Control>();
 
         public DetailView()
         {
@@ -220,7 +222,10 @@ namespace CALBEREL.GUI.Framework.Web
         {
             Generation = Generation + (a_fresh ? 1 : 0);
             while (list.Controls.Count > 0)
+            {
+                replaced.Add(list.Controls[0]);
                 retired.Controls.Add(list.Controls[0]);
+            }
             filterControl = null;
             grid = null;
             info = Form.DisplayInfoService.GetDetailDisplayInformation(ResourceObjectInfo.ObjectType);
@@ -297,6 +302,7 @@ namespace CALBEREL.GUI.Framework.Web
             base.OnPreRender(e);
             if (grid != null)
                 grid.DataBind();
+            replaced.ForEach(Unregister);
         }
 
         private void Page_LoadComplete(object sender, EventArgs e)
@@ -421,8 +427,21 @@ namespace CALBEREL.GUI.Framework.Web
             ShowListParts();
         }
 
+        /// <summary>
+        /// A replaced control gives up its control state before the page saves it, so that the next
+        /// request, which no longer has it, hands no successor its state (Mono hands control state
+        /// out by position).
+        /// </summary>
+        private void Unregister(Control a_control)
+        {
+            Page.UnregisterRequiresControlState(a_control);
+            foreach (Control child in a_control.Controls)
+                Unregister(child);
+        }
+
         private void BuildDialog()
         {
+            replaced.AddRange(dialog.Controls.Cast<Control>());
             dialog.Controls.Clear();
             if (Dialogs.Count > 0)
             {
@@ -432,7 +451,8 @@ namespace CALBEREL.GUI.Framework.Web
                 control.Dialog = top;
                 if (ControlLoaded != null)
                     ControlLoaded(control);
-                Panel frame = new Panel { ID = "Frame", CssClass = "dialog" };
+                // a dialog sets up its controls on each request, so it keeps no view state that another could take over
+                Panel frame = new Panel { ID = "Frame", CssClass = "dialog", EnableViewState = false };
                 if (control is IPerformActionModal)
                 {
                     frame.CssClass = "dialog modal";
