@@ -324,11 +324,6 @@ namespace CALBEREL.GUI.Framework.Web
             actionId = a_actionId;
         }
 
-        private string Key
-        {
-            get { return dialog.Key + "|" + actionId; }
-        }
-
         public object GetParam()
         {
             return GetParam(false);
@@ -336,9 +331,9 @@ namespace CALBEREL.GUI.Framework.Web
 
         public object GetParam(bool a_refresh)
         {
-            if (a_refresh || page.Session[Key] == null)
-                page.Session[Key] = FRWClientConnector.Instance.ActionManager.GetActionParameter(string.Empty, string.Empty, dialog.ObjectInfo.ParentID, dialog.ObjectInfo.ID, actionId);
-            return page.Session[Key];
+            if (a_refresh || page.Session[dialog.Key] == null)
+                page.Session[dialog.Key] = FRWClientConnector.Instance.ActionManager.GetActionParameter(string.Empty, string.Empty, dialog.ObjectInfo.ParentID, dialog.ObjectInfo.ID, actionId);
+            return page.Session[dialog.Key];
         }
 
         public void SetParamInfo(string a_paramName, FRWMapping a_mapping)

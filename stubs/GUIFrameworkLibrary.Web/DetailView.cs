@@ -205,9 +205,7 @@ namespace CALBEREL.GUI.Framework.Web
         /// </summary>
         public void ShowNode(IATVisualObject a_node)
         {
-            foreach (DetailViewDialog d in Dialogs)
-                Page.Session.Remove(d.Key);
-            Dialogs.Clear();
+            CloseDialogs();
             ResourceObjectInfo = new ATVisualObjectInfo(a_node.ParentID, a_node.ID, a_node.ObjectType);
             SelectedObjectID = null;
             Filter = new ATVisualFilter();
@@ -370,9 +368,7 @@ namespace CALBEREL.GUI.Framework.Web
         {
             if (!a_keepDialogs)
             {
-                foreach (DetailViewDialog d in Dialogs)
-                    Page.Session.Remove(d.Key);
-                Dialogs.Clear();
+                CloseDialogs();
                 BuildDialog();
             }
             if (a_refresh)
@@ -380,6 +376,16 @@ namespace CALBEREL.GUI.Framework.Web
         }
 
         #region dialogs
+
+        /// <summary>
+        /// Forgets the open dialogs and the parameters they kept.
+        /// </summary>
+        private void CloseDialogs()
+        {
+            foreach (DetailViewDialog d in Dialogs)
+                Page.Session.Remove(d.Key);
+            Dialogs.Clear();
+        }
 
         public void ShowDialog(string a_path, string a_actionId)
         {
