@@ -65,6 +65,11 @@ namespace WebConfigurationLicense.Tests
             Assert.Equal(new[] { "Archive Client Scan station", "Archive Client Mail room" }, Rows(browser));
             browser.Click("Product", "DetailViewMain").Click("Licences", "DetailViewMain");
             Assert.Equal(new[] { "Archive Client Mail room", "Archive Client Scan station" }, Rows(browser));
+
+            // the second licence line's node in the tree
+            browser.PostBack("Navigation", "0_2_1");
+            Assert.Contains("<h2 class=\"title\">Archive Client</h2>", browser.Html);
+            Assert.Single(Regex.Matches(browser.Html, "rtSelected"));
         }
 
         [Fact]

@@ -207,7 +207,7 @@ namespace CALBEREL.GUI.Framework
             foreach (XElement u in Section(a_section))
             {
                 string product = (string)u.Attribute("Product");
-                a_container.Children.Add(new VisualObject(a_container.ID, a_container.ID.Substring(0, 24) + (++i).ToString("D12"), "Licenses.SingleLicense", ProductName(product), false)
+                a_container.Children.Add(new VisualObject(a_container.ID, a_container.ID.Substring(0, 27) + a_container.ID.Substring(33) + (++i).ToString("D6"), "Licenses.SingleLicense", ProductName(product), false)
                 {
                     ObjectData = new CFGLicenseUserInfo { ProductGuid = product, ProductName = ProductName(product), LicenseOwner = (string)u.Attribute("Owner"), LicenseOwnerDepartment = (string)u.Attribute("Department") }
                 });
