@@ -87,6 +87,7 @@ namespace CALBEREL.GUI.Web.Configuration
             if (selected == null)
                 return;
             MarkSelected(Navigation.Nodes, a_id);
+            LabelLicenseCounts.Visible = false;
             DetailViewMain.ShowNode(selected);
         }
 

@@ -68,6 +68,7 @@ namespace WebConfigurationLicense.Tests
 
             browser.Click("Hamburg", "DetailViewMain");
             Assert.Contains("<h2 class=\"title\">Hamburg</h2>", browser.Html);
+            Assert.DoesNotContain("Expired licenses", browser.Text);
 
             browser = OpenPackages().Click("Licenses").Click("License packages", "DetailViewMain").Click("Invalid since 7 days");
             Assert.Contains("<h2 class=\"title\">License #100234</h2>", browser.Html);
