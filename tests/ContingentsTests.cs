@@ -93,6 +93,7 @@ namespace WebConfigurationLicense.Tests
             Assert.Contains("<h2 class=\"title\">Hamburg</h2>", browser.Html);
             Assert.Contains("<td>Mail Connector</td><td>12 / 13</td>", browser.Html);
             Assert.Contains("<th scope=\"col\">Available / configured</th>", browser.Html);
+            Assert.Matches("<details class=\"help\"><summary>Help</summary><iframe srcdoc=\"[^\"]*&lt;h2>License contingents of the branch", browser.Html);
 
             browser.Click("License contingents settings", "DetailViewMain_Dialog2");
             Assert.Contains("<h2 class=\"title\">License contingents settings</h2>", browser.Html);

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.IO;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -192,11 +193,12 @@ namespace CALBEREL.GUI.Framework.Web
             writer.Write("<span class=\"helptopic\">Help topic " + HelpTopicId + "</span>");
             saveButton.RenderControl(writer);
             closeButton.RenderControl(writer);
-            if (help.HasControls())
+            if (Help != null)
             {
-                writer.Write("<details class=\"help\"><summary>Help</summary>");
-                help.RenderControl(writer);
-                writer.Write("</details>");
+                // the help is a page of its own (its head's styles are for it alone), shown in a frame
+                StringWriter page = new StringWriter();
+                help.RenderControl(new HtmlTextWriter(page));
+                writer.Write("<details class=\"help\"><summary>Help</summary><iframe srcdoc=\"" + HttpUtility.HtmlAttributeEncode(page.ToString()) + "\"></iframe></details>");
             }
             writer.Write("</div>");
         }
