@@ -14,7 +14,9 @@
             <telerik:RadTreeView ID="Navigation" runat="server" />
         </div>
         <div class="main">
-            <asp:Label ID="LabelMessage" runat="server" EnableViewState="false" />
+            <asp:UpdatePanel ID="UpdatePanelMessage" runat="server">
+                <ContentTemplate><asp:Label ID="LabelMessage" runat="server" EnableViewState="false" /></ContentTemplate>
+            </asp:UpdatePanel>
             <asp:Label ID="LabelLicenseCounts" runat="server" CssClass="licensecounts" EnableViewState="false" Visible="false" />
             <fw:FRWActionPad ID="ActionPad" runat="server" />
             <fw:DetailView ID="DetailViewMain" runat="server" />

@@ -23,11 +23,12 @@ namespace WebConfigurationLicense.Tests
             a_browser.PostBack(Regex.Match(a_browser.Html, "__doPostBack\\(&#39;([^&]*GridViewContingentConfiguration)&#39;,&#39;(Edit\\$\\d+)&#39;\\)\">&nbsp;</a></td><td>[^<]*<a[^>]*><strong[^>]*>" + a_branch).Groups[1].Value,
                 Regex.Match(a_browser.Html, "(Edit\\$\\d+)&#39;\\)\">&nbsp;</a></td><td>[^<]*<a[^>]*><strong[^>]*>" + a_branch).Groups[1].Value);
 
-        private static Browser Apply(Browser a_browser, params string[] a_values)
+        /// <summary>Presses the edited row's update button, which lies in the UpdatePanel; gives the delta response.</summary>
+        private static string Apply(Browser a_browser, params string[] a_values)
         {
             var names = Regex.Matches(a_browser.Html, "<input type=\"text\" value=\"[^\"]*\" name=\"([^\"]*)\"").Select(m => m.Groups[1].Value).ToArray();
             var fields = names.Zip(a_values).ToDictionary(p => p.First, p => p.Second);
-            return a_browser.PostBack(Regex.Match(a_browser.Html, "class=\"command command_update\" href=\"javascript:__doPostBack\\(&#39;([^&]*)&#39;").Groups[1].Value, "", fields);
+            return a_browser.AsyncPostBack(Regex.Match(a_browser.Html, "class=\"command command_update\" href=\"javascript:__doPostBack\\(&#39;([^&]*)&#39;").Groups[1].Value, "", fields);
         }
 
         private static Browser Choose(Browser a_browser, string a_radio)
@@ -59,12 +60,11 @@ namespace WebConfigurationLicense.Tests
         [Fact]
         public void InvalidValuesAreRefusedAndTheRowStaysInEdit()
         {
-            var browser = Apply(Edit(OpenSettings(), "Hamburg"), "0", "five", "13", "0");
-            Assert.Contains("class=\"error\">The value &#39;&quot;five&quot;&#39; is invalid. Please enter a valid amount.", browser.Html);
+            var browser = Edit(OpenSettings(), "Hamburg");
+            Assert.Contains("|updatePanel|UpdatePanelMessage|<span id=\"LabelMessage\" class=\"error\">The value &#39;&quot;five&quot;&#39; is invalid. Please enter a valid amount.", Apply(browser, "0", "five", "13", "0"));
             Assert.Contains("command command_update", browser.Html);
 
-            Apply(browser, "0", "-1", "x", "0");
-            Assert.Contains("class=\"error\">There were invalid values: {1}.\nPlease change them to a whole number", browser.Html);
+            Assert.Contains("class=\"error\">There were invalid values: {1}.\nPlease change them to a whole number", Apply(browser, "0", "-1", "x", "0"));
             Assert.Contains("command command_update", browser.Html);
             Assert.Equal("Sum of all branches' contingents", Rows(browser)[1].Substring(0, 32));
             Assert.DoesNotContain("Hamburg 0 5 13 0", Rows(browser));

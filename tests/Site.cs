@@ -111,11 +111,7 @@ namespace WebConfigurationLicense.Tests
         /// <summary>Submits the form as a postback of the target, with the given fields changed.</summary>
         public Browser PostBack(string a_target, string a_argument = "", IDictionary<string, string> a_fields = null, string a_fileField = null, string a_fileName = null, byte[] a_file = null)
         {
-            var fields = Fields();
-            fields["__EVENTTARGET"] = a_target;
-            fields["__EVENTARGUMENT"] = a_argument;
-            foreach (var f in a_fields ?? new Dictionary<string, string>())
-                if (f.Value == null) fields.Remove(f.Key); else fields[f.Key] = f.Value;
+            var fields = Fields(a_target, a_argument, a_fields);
             var content = new MultipartFormDataContent();
             foreach (var f in fields)
                 content.Add(new StringContent(f.Value), f.Key);
@@ -123,6 +119,43 @@ namespace WebConfigurationLicense.Tests
                 content.Add(new ByteArrayContent(a_file), a_fileField, a_fileName);
             Html = client.PostAsync(url + "Default.aspx", content).Result.Content.ReadAsStringAsync().Result;
             return this;
+        }
+
+        /// <summary>
+        /// Posts the target asynchronously from the UpdatePanel that holds it, as the page's script does,
+        /// applies the delta response to the page and returns it.
+        /// </summary>
+        public string AsyncPostBack(string a_target, string a_argument = "", IDictionary<string, string> a_fields = null)
+        {
+            var fields = Fields(a_target, a_argument, a_fields);
+            string panels = Regex.Match(Html, @"_updateControls\(\[([^\]]*)\]").Groups[1].Value;
+            string panel = Regex.Matches(panels, "'t([^']+)'").Select(m => m.Groups[1].Value).Where(p => a_target.StartsWith(p.Substring(0, p.LastIndexOf('$') + 1))).MaxBy(p => p.Length);
+            fields["ScriptManager"] = panel + "|" + a_target;
+            fields["__ASYNCPOST"] = "true";
+            var request = new HttpRequestMessage(HttpMethod.Post, url + "Default.aspx") { Content = new FormUrlEncodedContent(fields) };
+            request.Headers.Add("X-MicrosoftAjax", "Delta=true");
+            string delta = client.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
+            // the delta is a row of length|type|id|content| entries
+            for (int at = 0; at < delta.Length;)
+            {
+                string[] head = delta.Substring(at).Split('|', 4);
+                string content = head[3].Substring(0, int.Parse(head[0]));
+                at += head[0].Length + head[1].Length + head[2].Length + 3 + content.Length + 1;
+                if (head[1] == "updatePanel")
+                {
+                    int start = Html.IndexOf('>', Html.IndexOf("<div id=\"" + head[2] + "\"", StringComparison.Ordinal)) + 1;
+                    Match tag = null;
+                    for (int depth = 1, from = start; depth > 0; from = tag.Index + tag.Length)
+                    {
+                        tag = new Regex("<div\\b|</div>").Match(Html, from);
+                        depth += tag.Value == "</div>" ? -1 : 1;
+                    }
+                    Html = Html.Substring(0, start) + content + Html.Substring(tag.Index);
+                }
+                else if (head[1] == "hiddenField")
+                    Html = Regex.Replace(Html, "(<input type=\"hidden\" name=\"" + Regex.Escape(head[2]) + "\"[^>]*value=\")[^\"]*", m => m.Groups[1].Value + WebUtility.HtmlEncode(content));
+            }
+            return delta;
         }
 
         /// <summary>Presses a submit button by its name.</summary>
@@ -135,7 +168,8 @@ namespace WebConfigurationLicense.Tests
         /// <summary>The name of the first form field whose name ends with the given text.</summary>
         public string Field(string a_nameEnd) => Regex.Matches(Html, "name=\"([^\"]*)\"").Select(m => m.Groups[1].Value).First(n => n.EndsWith(a_nameEnd));
 
-        private Dictionary<string, string> Fields()
+        /// <summary>The form's fields as a postback of the target sends them, with the given fields changed.</summary>
+        private Dictionary<string, string> Fields(string a_target, string a_argument, IDictionary<string, string> a_fields)
         {
             var fields = new Dictionary<string, string>();
             foreach (Match m in Regex.Matches(Html, "<input[^>]*>"))
@@ -154,6 +188,10 @@ namespace WebConfigurationLicense.Tests
                 if (selected.Success)
                     fields[WebUtility.HtmlDecode(m.Groups[1].Value)] = WebUtility.HtmlDecode(selected.Groups[1].Value);
             }
+            fields["__EVENTTARGET"] = a_target;
+            fields["__EVENTARGUMENT"] = a_argument;
+            foreach (var f in a_fields ?? new Dictionary<string, string>())
+                if (f.Value == null) fields.Remove(f.Key); else fields[f.Key] = f.Value;
             return fields;
         }
 
