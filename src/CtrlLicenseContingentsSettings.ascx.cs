@@ -387,7 +387,7 @@ namespace CALBEREL.GUI.Web.ConfigurationLicense
 
             if (e.Cancel)
             {
-                ((IApplicationMainFormConfiguration)Page).ShowError(invalidValue.Count.Equals(1) ? ResX.Ids_CtrlLicenseContingentsSettings_InvalidValue(invalidValue.Concat("\"", "\"")) : ResX.Ids_CtrlLicenseContingentsSettings_InvalidValues(invalidValue.Concat("\"", "\"")));
+                ((IApplicationMainFormConfiguration)Page).ShowError(invalidValue.Count.Equals(1) ? ResX.Ids_CtrlLicenseContingentsSettings_InvalidValue(invalidValue.Concat("\"", "\"")) : ResX.Ids_CtrlLicenseContingentsSettings_InvalidValues(invalidValue.Count, invalidValue.Concat("\"", "\""), ResX.Ids_ButtonApply));
 
                 return;
             }

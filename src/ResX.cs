@@ -545,22 +545,22 @@ namespace CALBEREL.GUI.Web.ConfigurationLicense
 		/// Value: 'There {0,VERB,was|were} {0,PLURAL,=1# an invalid value | # invalid values }: {1}.
 		/// Please {0,VERB,change|change} {0,PLURAL,=1# the value | them } to a whole number, or click the '{2}' button again to accept the value anyway.'.
 		/// </summary>
-		public static String Ids_CtrlLicenseContingentsSettings_InvalidValues(Object arg0)
+		public static String Ids_CtrlLicenseContingentsSettings_InvalidValues(Object arg0, Object arg1, Object arg2)
 		{
 			// The template uses VERB and PLURAL selectors on {0}, so it depends on the formatting
 			// done by ATResourceServices.Format rather than plain composite formatting.
-			return ATResourceServices.Format("WebConfigurationLicense", "ids_CtrlLicenseContingentsSettings_InvalidValues", new Object[] {arg0});
+			return ATResourceServices.Format("WebConfigurationLicense", "ids_CtrlLicenseContingentsSettings_InvalidValues", new Object[] {arg0, arg1, arg2});
 		}
 		
 		/// <summary>
 		/// ID: 'ids_CtrlLicenseContingentsSettings_InvalidValues', value: 'There {0,VERB,was|were} {0,PLURAL,=1# an invalid value | # invalid values }: {1}.
 		/// Please {0,VERB,change|change} {0,PLURAL,=1# the value | them } to a whole number, or click the '{2}' button again to accept the value anyway.'
 		/// </summary>
-		public static ATResourceString Ids_CtrlLicenseContingentsSettings_InvalidValuesObj(Object arg0)
+		public static ATResourceString Ids_CtrlLicenseContingentsSettings_InvalidValuesObj(Object arg0, Object arg1, Object arg2)
 		{
-			// This builds the same key with the same one-element argument array as the string
+			// This builds the same key with the same three-element argument array as the string
 			// variant above, but defers the formatting to the ATResourceString.
-			return new ATResourceString("WebConfigurationLicense", "ids_CtrlLicenseContingentsSettings_InvalidValues", new Object[] {arg0});
+			return new ATResourceString("WebConfigurationLicense", "ids_CtrlLicenseContingentsSettings_InvalidValues", new Object[] {arg0, arg1, arg2});
 		}
 		
 		/// <summary>

@@ -64,7 +64,7 @@ namespace WebConfigurationLicense.Tests
             Assert.Contains("|updatePanel|UpdatePanelMessage|<span id=\"LabelMessage\" class=\"error\">The value &#39;&quot;five&quot;&#39; is invalid. Please enter a valid amount.", Apply(browser, "0", "five", "13", "0"));
             Assert.Contains("command command_update", browser.Html);
 
-            Assert.Contains("class=\"error\">There were invalid values: {1}.\nPlease change them to a whole number", Apply(browser, "0", "-1", "x", "0"));
+            Assert.Contains("class=\"error\">There were invalid values: &quot;-1&quot;, &quot;x&quot;.\nPlease change them to a whole number, or click the &#39;Okay&#39; button again", Apply(browser, "0", "-1", "x", "0"));
             Assert.Contains("command command_update", browser.Html);
             Assert.Equal("Sum of all branches' contingents", Rows(browser)[1].Substring(0, 32));
             Assert.DoesNotContain("Hamburg 0 5 13 0", Rows(browser));
