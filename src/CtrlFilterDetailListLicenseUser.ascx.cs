@@ -57,7 +57,7 @@ namespace CALBEREL.GUI.Web.ConfigurationLicense
         /// </summary>
         protected void Page_Init(object sender, EventArgs e)
         {
-            Atlas.Visualization.ATVisualObjectInfo Info = DetailView.ResourceObjectInfo;
+            ATVisualObjectInfo Info = DetailView.ResourceObjectInfo;
             // The container name passed depends on whether the shown object, or its parent, is the
             // user info node; with no object info an empty string is sent.
             IATVisualActionResult ReturnResult = FRWClientConnector.Instance.ActionManager.ExecuteAction("ConfigModule", "ActionManager.License"
