@@ -275,9 +275,7 @@ namespace CALBEREL.GUI.Web.ConfigurationLicense
         {
             PushButtonBarButton pushButton = (PushButtonBarButton)sender;
 
-            string commandName = pushButton.ID;
-
-            if (commandName == "PushButtonBarButtonSave")
+            if (pushButton.ID == "PushButtonBarButtonSave")
                 ExecuteAction();
         }
 

@@ -111,7 +111,7 @@ namespace CALBEREL.GUI.Web.ConfigurationLicense
             MessageLicensePackageWarningText.Visible = !string.IsNullOrEmpty(param.LicensePackageWarningText);
 
             // Displays specific warnings about virtual directory security, etc.
-            MessageVDirLicenseWarnings.Text = string.Join(string.Empty, param.VDirLicenseWarnings.Select(v => "<p>" + "<strong>" + v.Key + "</strong>:&nbsp;" + v.Value + "</p>"));
+            MessageVDirLicenseWarnings.Text = string.Join(string.Empty, param.VDirLicenseWarnings.Select(v => "<p><strong>" + v.Key + "</strong>:&nbsp;" + v.Value + "</p>"));
             MessageVDirLicenseWarnings.Visible = param.VDirLicenseWarnings.Count > 0;
 
             // Displays errors when ConfigServer is not able to check LiteracyLicense file from file system.
@@ -137,21 +137,19 @@ namespace CALBEREL.GUI.Web.ConfigurationLicense
 
             try
             {
+                var param = (CFGLicensesValidInformationParam)FRWClientConnector.Instance.ActionManager.GetActionParameter("ConfigModule", "ActionManager.License"
+                    , Atlas.ATGuid.EmptyGuid().ToString(), Atlas.ATGuid.EmptyGuid().ToString(), "Action.License.GetLicensesValidInformation");
+                var paramStatsCheckLicense = (ATVisualParamString)FRWClientConnector.Instance.ActionManager.GetActionParameter("ConfigModule", "ActionManager.StatsLicense"
+                    , Atlas.ATGuid.EmptyGuid().ToString(), Atlas.ATGuid.EmptyGuid().ToString(), "Stats.License.ActionIdCheck");
+                // Validity below 0 counts as expired, 0 or more as about to expire; every row
+                // in the table is counted in one of the two.
+                numberOfLicensesExpired = param.LicensesValidInformation.Tables[0].Select("Validity < 0").Length;
+                numberOfLicensesWillExpire = param.LicensesValidInformation.Tables[0].Select("Validity >= 0").Length;
+                if (LicensesBound != null)
                 {
-                    var param = (CFGLicensesValidInformationParam)FRWClientConnector.Instance.ActionManager.GetActionParameter("ConfigModule", "ActionManager.License"
-                        , Atlas.ATGuid.EmptyGuid().ToString(), Atlas.ATGuid.EmptyGuid().ToString(), "Action.License.GetLicensesValidInformation");
-                    var paramStatsCheckLicense = (ATVisualParamString)FRWClientConnector.Instance.ActionManager.GetActionParameter("ConfigModule", "ActionManager.StatsLicense"
-                        , Atlas.ATGuid.EmptyGuid().ToString(), Atlas.ATGuid.EmptyGuid().ToString(), "Stats.License.ActionIdCheck");
-                    // Validity below 0 counts as expired, 0 or more as about to expire; every row
-                    // in the table is counted in one of the two.
-                    numberOfLicensesExpired = param.LicensesValidInformation.Tables[0].Select("Validity < 0").Length;
-                    numberOfLicensesWillExpire = param.LicensesValidInformation.Tables[0].Select("Validity >= 0").Length;
-                    if (LicensesBound != null)
-                    {
-                        LicensesBound(numberOfLicensesExpired, numberOfLicensesWillExpire);
-                    }
-                    InitLicensesValidInformation(param, paramStatsCheckLicense, numberOfLicensesExpired, numberOfLicensesWillExpire);
+                    LicensesBound(numberOfLicensesExpired, numberOfLicensesWillExpire);
                 }
+                InitLicensesValidInformation(param, paramStatsCheckLicense, numberOfLicensesExpired, numberOfLicensesWillExpire);
             }
             catch
             {

@@ -37,9 +37,6 @@ namespace CALBEREL.GUI.Web.ConfigurationLicense
         /// <returns>true: action is known / false: action not known</returns>
         public override bool ExecuteAction(IATVisualObject a_avObject, string a_actionID)
         {
-            // Not used by either action below; both only open a dialog in the detail view.
-            FRWActionUtilServiceWeb utilService = new FRWActionUtilServiceWeb(this.Page);
-
             switch (a_actionID)
             {
                 // Adding a package and the online license dialog each open a control in the detail
